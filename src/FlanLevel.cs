@@ -19,6 +19,13 @@ namespace FlanLevelContent
 		public Vector2 scrollFactor;
 		public int[] map;
 	}
+	public class FlanObject
+	{
+		public int x;
+		public int y;
+		public string type;
+		public Dictionary<string, string> args;
+	}
 	public class FlanLevelTypeReader : ContentTypeReader<FlanLevel>
 	{
 		protected override FlanLevel Read(ContentReader input, FlanLevel existingInstance)
